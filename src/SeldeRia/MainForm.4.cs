@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using HID;
 using System.Drawing;
 using System.IO.Ports;
+using System.IO;
+using System.Text;
+using System.Threading;
 
 namespace SeldeRia
 {
@@ -16,6 +18,11 @@ namespace SeldeRia
             Error,
             Pass
         }
+
+        public static MainForm Form1;
+        public static Chip TorsaRix;
+        float X, Y;
+        Thread thread2;
         
 
         /// <summary>
@@ -173,6 +180,66 @@ namespace SeldeRia
                 int location_y = ctrl.Location.Y + 15;
                 ctrl.Location = new System.Drawing.Point(ctrl.Location.X, location_y);
             }
+        }
+
+        /// <summary>
+        /// F0/F4 edition, the one Program.level starts with: shows the model selector so the F0 or
+        /// F4 model can be chosen, and keeps every tab page.
+        /// </summary>
+        private void InitializeComponent_F0F4()
+        {
+            Program.StrVersion = "1.0.0.0";
+            Program.Modify_Log = "1、2021/12/14新增F0部分芯片型号\n"
+                + "2、2021/12/20修改Log保存方式，软件每启动一次保存一个Log\n"
+                + "3、2021/12/23修复log打开乱码问题\n";
+            Size = new System.Drawing.Size(604, 742);
+            label3.Visible = true;
+            comboBox10.Visible = true;
+            readcfg_materiel(NVR_materiel);
+            comboBox10.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Appends a line to the log box in the colour of its type; with save it also goes, UTF-8,
+        /// to this start's log file next to the exe.
+        /// </summary>
+        private void ShowMessage(string msg, MessageType type = MessageType.Text, bool save = false)
+        {
+            messagecnt++;
+            richTextBox1.SelectionStart = richTextBox1.TextLength;
+            richTextBox1.SelectionColor = type == MessageType.Error ? Color.Red : type == MessageType.Pass ? Color.Green : Color.Black;
+            richTextBox1.AppendText(msg + "\n");
+            richTextBox1.ScrollToCaret();
+            if (save)
+            {
+                string path = Application.StartupPath + "\\" + App_Star_time + "log.txt";
+                File.AppendAllText(path, DateTime.Now.ToString() + "  " + msg + "\r\n", Encoding.UTF8);
+            }
+        }
+
+        private bool ClickButton_Check(string question)
+        {
+            return MessageBox.Show(question, "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+
+        private void newButton1_ClickEvent(object sender, EventArgs e)
+        {
+            Download_Quick();
+        }
+
+        private void newButton2_ClickEvent(object sender, EventArgs e)
+        {
+            Safe_Download();
+        }
+
+        private void newButton5_ClickEvent(object sender, EventArgs e)
+        {
+            Read_Config();
+        }
+
+        private void newButton6_ClickEvent(object sender, EventArgs e)
+        {
+            Write_Config();
         }
 
         private void InitializeComponent_SpiderV2()

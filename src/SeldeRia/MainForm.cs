@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.IO;
-using Torsarix_MCU_Download_Tool.ACM32F0xx;
 using HID_SIMPLE.HID;
 using Encrypt;
 using System.Linq;
-using Torsarix_MCU_Download_Tool.Control;
 
 
 namespace SeldeRia
