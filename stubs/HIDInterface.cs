@@ -1,5 +1,8 @@
-// Stand-in for the HID library HID_SIMPLE.HID.HIDInterface (skeleton, filled by the stubs work).
+// Stand-in for the HID library HID_SIMPLE.HID.HIDInterface: device 0x1234/0xABCE reaches the simulated chip
+// (StandIn.SimChip.Shared); replies come back through DataReceived on a thread-pool thread.
 using System;
+using System.Threading;
+using StandIn;
 
 namespace HID_SIMPLE.HID
 {
@@ -10,6 +13,8 @@ namespace HID_SIMPLE.HID
         public DelegateDataReceived DataReceived;
         public DelegateStatusConnected StatusConnected;
 
+        private SimChip chip;
+
         public class HidDevice
         {
             public UInt16 vID;
@@ -17,8 +22,42 @@ namespace HID_SIMPLE.HID
             public string serial;
         }
 
-        public void Connect(HidDevice device) { throw new NotImplementedException(); }
-        public void StopAutoConnect() { throw new NotImplementedException(); }
-        public bool Send(byte[] data) { throw new NotImplementedException(); }
+        public void Connect(HidDevice device)
+        {
+            chip = device != null && device.vID == 0x1234 && device.pID == 0xABCE ? SimChip.Shared : null;
+            if (StatusConnected != null)
+            {
+                StatusConnected(this, chip != null);
+            }
+        }
+
+        public void StopAutoConnect()
+        {
+            chip = null;
+            if (StatusConnected != null)
+            {
+                StatusConnected(this, false);
+            }
+        }
+
+        public bool Send(byte[] data)
+        {
+            SimChip target = chip;
+            if (target == null || data == null)
+            {
+                return false;
+            }
+            byte[] frame = (byte[])data.Clone();
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                byte[] reply = target.Process(frame);
+                DelegateDataReceived received = DataReceived;
+                if (reply != null && received != null)
+                {
+                    received(this, reply);
+                }
+            });
+            return true;
+        }
     }
 }
