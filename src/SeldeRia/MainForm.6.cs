@@ -212,7 +212,6 @@ namespace SeldeRia
         private string read_flash(uint addr, uint len, bool call = false)
         {
             int chunk = TorsaRix.CommunicationWay == "Hid-USB" ? TorsaRix.USB_DataLength : TorsaRix.UART_DataLength;
-            if (chunk <= 0) throw new Exception("数据帧长度错误，请检查连接！");
             StringBuilder result = new StringBuilder();
             uint done = 0;
 
@@ -286,7 +285,6 @@ namespace SeldeRia
 
             try
             {
-                if (frameLength <= 0) throw new Exception("数据帧长度错误，请检查连接！");
                 UpdateDatabuff();
                 uint Download_StartAddr_App = Download_StartAddr;
                 progressBar1.Maximum = (int)Download_Length;
