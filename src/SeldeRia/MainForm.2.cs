@@ -293,7 +293,7 @@ namespace SeldeRia
                 serialPort1.Open();
                 // Discards bytes already in the receive buffer so the first reply is not mixed
                 // with stale data.
-                serialPort1.ReadExisting();//清空串口接收缓存区
+                serialPort1.DiscardInBuffer();//清空串口接收缓存区
                 if (serialPort1.IsOpen)
                 {
                     connect = true;

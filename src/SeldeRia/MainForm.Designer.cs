@@ -708,7 +708,6 @@ namespace SeldeRia
             this.tabPage1.Controls.Add(this.button20);
             this.tabPage1.Controls.Add(this.button21);
             this.tabPage1.Controls.Add(this.button23);
-            this.tabPage1.Controls.Add(this.button24);
             this.tabPage1.Controls.Add(this.button26);
             this.tabPage1.Controls.Add(this.button28);
             this.tabPage1.Controls.Add(this.button29);
@@ -854,9 +853,9 @@ namespace SeldeRia
             // 
             // button24
             // 
-            this.button24.Location = new System.Drawing.Point(8, 100);
+            this.button24.Location = new System.Drawing.Point(505, 33);
             this.button24.Name = "button24";
-            this.button24.Size = new System.Drawing.Size(100, 23);
+            this.button24.Size = new System.Drawing.Size(75, 23);
             this.button24.TabIndex = 13;
             this.button24.Text = "芯片信息";
             this.button24.UseVisualStyleBackColor = true;
@@ -1647,6 +1646,7 @@ namespace SeldeRia
             this.Controls.Add(this.label6);
             this.Controls.Add(this.comboBox3);
             this.Controls.Add(this.button53);
+            this.Controls.Add(this.button24);
             this.Controls.Add(this.label10);
             this.Controls.Add(this.textBox8);
             this.Controls.Add(this.label22);
