@@ -64,9 +64,9 @@ namespace SeldeRia
 
         /// <summary>
         /// Check "IP1": the value must equal the one the package table gives this address for the
-        /// chip in hand. The package row is the last dataGridView3 row whose column 1 equals the
-        /// chip name read from the chip; its hidden column 5 holds "0xADDR=0xVALUE &amp; ..." pairs.
-        /// No such row or no pair for the address counts as a failure.
+        /// chip in hand: the last dataGridView3 row whose column 1 equals the chip name read from
+        /// the chip, whose hidden column 5 holds the "0xADDR=0xVALUE &amp; ..." pairs. No such row
+        /// or no pair for the address counts as a failure.
         /// </summary>
         private void CheckIP_Compare()
         {
@@ -75,53 +75,54 @@ namespace SeldeRia
             {
                 if (item.Value[0] == "IP1") keys.Add(item.Key);
             }
-            // The chip is asked for its name only when the table has an IP1 entry.
             if (keys.Count == 0) return;
 
             string chipname = readchipname(false).Replace("\0", "");
             string data = "";
             for (int i = 0; i < dataGridView3.Rows.Count; i++)
             {
-                if (dataGridView3.Rows[i].IsNewRow) continue;
                 if (chipname != "" && Convert.ToString(dataGridView3.Rows[i].Cells[1].Value) == chipname)
                 {
                     data = Convert.ToString(dataGridView3.Rows[i].Cells[5].Value);
                 }
             }
+            Dictionary<uint, uint> pairs = NVR_Pairs(data);
 
             foreach (string key in keys)
             {
                 string result = "false";
-                try
+                for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
-                    uint addr = Convert.ToUInt32(key, 16);
-                    string[] pairs = data.Replace(" ", "").Replace("\t", "").Split('&');
-                    for (int k = 0; k < pairs.Length; k++)
+                    if (Convert.ToString(dataGridView2[0, i].Value) != key) continue;
+                    try
                     {
-                        string[] pair = pairs[k].Split('=');
-                        if (pair.Length != 2) continue;
-                        string pair_addr = pair[0].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[0].Substring(2) : pair[0];
-                        string pair_value = pair[1].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[1].Substring(2) : pair[1];
-                        if (Convert.ToUInt32(pair_addr, 16) != addr) continue;
-
-                        for (int i = 0; i < dataGridView2.Rows.Count; i++)
-                        {
-                            if (Convert.ToString(dataGridView2[0, i].Value) == key)
-                            {
-                                uint value = Convert.ToUInt32(Convert.ToString(dataGridView2[2, i].Value).Replace(" ", ""), 16);
-                                result = (value == Convert.ToUInt32(pair_value, 16)) ? "true" : "false";
-                            }
-                        }
-                        break;
+                        uint addr = Convert.ToUInt32(key, 16);
+                        uint value = Convert.ToUInt32(Convert.ToString(dataGridView2[2, i].Value).Replace(" ", ""), 16);
+                        result = (pairs.ContainsKey(addr) && pairs[addr] == value) ? "true" : "false";
                     }
-                }
-                catch (Exception)
-                {
-                    // A value that is not hex counts as a failure.
-                    result = "false";
+                    catch (Exception)
+                    {
+                        result = "false";
+                    }
                 }
                 Dic_CheckNAR[key][1] = result;
             }
+        }
+
+        /// <summary>
+        /// The "0xADDR=0xVALUE" pairs of '&amp;'-separated package data; spaces and tabs may occur.
+        /// </summary>
+        private Dictionary<uint, uint> NVR_Pairs(string data)
+        {
+            Dictionary<uint, uint> pairs = new Dictionary<uint, uint>();
+            foreach (string item in data.Replace(" ", "").Replace("\t", "").Split('&'))
+            {
+                if (item == "") continue;
+                string[] pair = item.Split('=');
+                if (pair.Length != 2) throw new Exception("数据格式错误：" + item);
+                pairs[Convert.ToUInt32(pair[0], 16)] = Convert.ToUInt32(pair[1], 16);
+            }
+            return pairs;
         }
 
         /// <summary>
@@ -310,7 +311,6 @@ namespace SeldeRia
         {
             for (int i = 0; i < dataGridView2.Rows.Count; i++)
             {
-                if (dataGridView2.Rows[i].IsNewRow) continue;
                 string key = Convert.ToString(dataGridView2[0, i].Value);
                 if (Dic_CheckNAR.ContainsKey(key))
                 {
@@ -325,40 +325,27 @@ namespace SeldeRia
         }
 
         /// <summary>
-        /// Joins the four ChipUID words of the grid (the "CRCdata" rows, or where the table tags
-        /// none the rows named ChipUID0-3) in table order as 32 hex digits after head. With show
-        /// the UID is logged. Returns "" when the table has no four UID words or one is not hex.
+        /// Joins the four ChipUID words (the "CRCdata" rows) in table order as 32 hex digits after
+        /// head. With show the UID is logged. Returns "" when the table has no four UID words.
         /// </summary>
         private string GetUID(string head, bool show)
         {
-            List<string> words_tag = new List<string>();
-            List<string> words_name = new List<string>();
+            string uid = "";
+            int count = 0;
             try
             {
                 for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
-                    if (dataGridView2.Rows[i].IsNewRow) continue;
                     string key = Convert.ToString(dataGridView2[0, i].Value);
-                    string name = Convert.ToString(dataGridView2[1, i].Value);
-                    string value = Convert.ToString(dataGridView2[2, i].Value).Replace(" ", "");
                     if (Dic_CheckNAR.ContainsKey(key) && Dic_CheckNAR[key][0] == "CRCdata")
                     {
-                        words_tag.Add(Convert.ToUInt32(value, 16).ToString("X8"));
-                    }
-                    if (name.StartsWith("ChipUID"))
-                    {
-                        words_name.Add(Convert.ToUInt32(value, 16).ToString("X8"));
+                        uid += Convert.ToUInt32(Convert.ToString(dataGridView2[2, i].Value).Replace(" ", ""), 16).ToString("X8");
+                        count++;
                     }
                 }
-                List<string> words = (words_tag.Count == 4) ? words_tag : words_name;
-                if (words.Count != 4)
-                {
-                    throw new Exception("当前NVR表格中没有ChipUID");
-                }
-
-                string uid = head + string.Join("", words.ToArray());
-                if (show) ShowMessage("芯片UID：" + uid, MessageType.Text, true);
-                return uid;
+                if (count != 4) throw new Exception("当前NVR表格中没有ChipUID");
+                if (show) ShowMessage("芯片UID：" + head + uid, MessageType.Text, true);
+                return head + uid;
             }
             catch (Exception ex)
             {
@@ -398,150 +385,90 @@ namespace SeldeRia
         }
 
         /// <summary>
-        /// Writes every "0xADDR=0xVALUE" pair of '&amp;'-separated package data with the privileged
-        /// write (AADD, key FDAB2315) of button35. Stops at the first failure, logs it and returns
-        /// false. The data is kept for CheckChipMsg.
+        /// Writes every "0xADDR=0xVALUE" pair of the package data with the privileged write of
+        /// button35. Stops at the first failure, logs it and returns false. The data is kept for
+        /// CheckChipMsg.
         /// </summary>
         private bool Write_NVR_data(string data)
         {
-            string msg = "修改NVR";
             try
             {
                 NVR_data_Written = data;
-                string[] pairs = data.Replace(" ", "").Replace("\t", "").Split('&');
-                for (int i = 0; i < pairs.Length; i++)
+                foreach (KeyValuePair<uint, uint> pair in NVR_Pairs(data))
                 {
-                    if (pairs[i] == "") continue;
-                    string[] pair = pairs[i].Split('=');
-                    if (pair.Length != 2)
-                    {
-                        throw new Exception("数据格式错误：" + pairs[i]);
-                    }
-                    string address = pair[0].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[0].Substring(2) : pair[0];
-                    string value = pair[1].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[1].Substring(2) : pair[1];
-                    uint addr = Convert.ToUInt32(address, 16);
-                    uint value2 = Convert.ToUInt32(value, 16);
-
-                    string status_sendCmd = "AADD0C00" + Int2Str(addr) + Int2Str(value2) + "FDAB231555";
-                    msg = "修改NVR，地址：0x" + addr.ToString("X8") + "  数值：0x" + value2.ToString("X8");
-                    string str_read = "";
-                    string err_msg = "";
-
-                    CalBcc(ref status_sendCmd, false);
-                    if (!(SendCmd(status_sendCmd, ref str_read, ref err_msg, Timeout_Level2, true)))
-                    {
-                        throw new Exception(err_msg);
-                    }
-                    if (str_read.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
-                    {
-                        throw new Exception("返回值错误");
-                    }
-                    ShowMessage(msg + " 成功", MessageType.Text, true);
+                    Write_Privileged(pair.Key, pair.Value);
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                ShowMessage(msg + " 失败! " + ex.Message, MessageType.Error, true);
+                ShowMessage(ex.Message, MessageType.Error, true);
                 return false;
             }
         }
 
         /// <summary>
         /// Writes the 8 characters of the model name after "ACM32F" to 0x802D0 and 0x802D4 with
-        /// the privileged write, four per word with the first character in the high byte, the
-        /// inverse of AsciiToStr as readchipname uses it. Shorter names are padded with '\0',
-        /// longer ones cut to 8. The name is kept for CheckChipMsg.
+        /// the privileged write, four per word with the first character in the high byte: the
+        /// inverse of AsciiToStr as readchipname uses it. Shorter names are padded with '\0'. The
+        /// name is kept for CheckChipMsg.
         /// </summary>
         private bool Write_Chip_Name(string name8)
         {
-            string msg = "写入芯片型号";
             try
             {
-                string name = name8.PadRight(8, '\0').Substring(0, 8);
-                ChipName_Written = name;
-                uint[] address = new uint[2] { 0x802D0, 0x802D4 };
+                ChipName_Written = name8.PadRight(8, '\0').Substring(0, 8);
                 for (int w = 0; w < 2; w++)
                 {
                     uint word = 0;
                     for (int k = 0; k < 4; k++)
                     {
-                        word = (word << 8) | ((uint)name[w * 4 + k] & 0xFF);
+                        word = (word << 8) | ((uint)ChipName_Written[w * 4 + k] & 0xFF);
                     }
-
-                    string status_sendCmd = "AADD0C00" + Int2Str(address[w]) + Int2Str(word) + "FDAB231555";
-                    msg = "写入芯片型号，地址：0x" + address[w].ToString("X8") + "  数值：0x" + word.ToString("X8");
-                    string str_read = "";
-                    string err_msg = "";
-
-                    CalBcc(ref status_sendCmd, false);
-                    if (!(SendCmd(status_sendCmd, ref str_read, ref err_msg, Timeout_Level2, true)))
-                    {
-                        throw new Exception(err_msg);
-                    }
-                    if (str_read.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
-                    {
-                        throw new Exception("返回值错误");
-                    }
+                    Write_Privileged((uint)(0x802D0 + w * 4), word);
                 }
-                ShowMessage("写入芯片型号成功：ACM32F" + name.Replace("\0", ""), MessageType.Text, true);
                 return true;
             }
             catch (Exception ex)
             {
-                ShowMessage(msg + " 失败! " + ex.Message, MessageType.Error, true);
+                ShowMessage(ex.Message, MessageType.Error, true);
                 return false;
             }
         }
 
         /// <summary>
-        /// Reads back every pair of the package data written last (D0 reads, as read_NVR) and the
-        /// model name (readchipname), logging each mismatch. The expected name is "ACM32F" plus the
-        /// written name with readchipname's "ACM32FG" -> "ACM32G" rule, NULs removed. True when
+        /// The privileged write (AADD, key FDAB2315) of one word; throws when the chip does not
+        /// answer 00.
+        /// </summary>
+        private void Write_Privileged(uint addr, uint value)
+        {
+            string status_sendCmd = "AADD0C00" + Int2Str(addr) + Int2Str(value) + "FDAB231555";
+            string msg = "修改NVR，地址：0x" + addr.ToString("X8") + "  数值：0x" + value.ToString("X8");
+            string str_read = "";
+            string err_msg = "";
+
+            CalBcc(ref status_sendCmd, false);
+            if (!SendCmd(status_sendCmd, ref str_read, ref err_msg, Timeout_Level2, true) || str_read.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+            {
+                throw new Exception(msg + " 失败! " + err_msg);
+            }
+            ShowMessage(msg + " 成功", MessageType.Text, true);
+        }
+
+        /// <summary>
+        /// Reads back every pair of the package data written last and the model name
+        /// (readchipname, with its "ACM32FG" -> "ACM32G" rule), logging each mismatch. True when
         /// everything matches.
         /// </summary>
         private bool CheckChipMsg()
         {
             bool ok = true;
-            string[] pairs = NVR_data_Written.Replace(" ", "").Replace("\t", "").Split('&');
-            for (int i = 0; i < pairs.Length; i++)
+            foreach (KeyValuePair<uint, uint> pair in NVR_Pairs(NVR_data_Written))
             {
-                if (pairs[i] == "") continue;
-                string msg = "校验NVR数据失败 " + pairs[i];
-                try
+                uint value = Read_NVR_Word(pair.Key);
+                if (value != pair.Value)
                 {
-                    string[] pair = pairs[i].Split('=');
-                    if (pair.Length != 2)
-                    {
-                        throw new Exception("数据格式错误");
-                    }
-                    string address = pair[0].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[0].Substring(2) : pair[0];
-                    string value = pair[1].StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? pair[1].Substring(2) : pair[1];
-                    uint addr = Convert.ToUInt32(address, 16);
-                    uint value2 = Convert.ToUInt32(value, 16);
-                    msg = "校验NVR数据失败，地址：0x" + addr.ToString("X8") + "  写入值：0x" + value2.ToString("X8");
-
-                    string status_sendCmd = "AAD00500" + Int2Str(addr) + "0455";
-                    string str_read = "";
-                    string err_msg = "";
-                    CalBcc(ref status_sendCmd, false);
-                    if (!(SendCmd(status_sendCmd, ref str_read, ref err_msg, Timeout_Level2, true)))
-                    {
-                        throw new Exception(err_msg);
-                    }
-                    // Same reversed byte order as read_NVR.
-                    string temp = str_read.Substring((12 + (TorsaRix.AddrLength_USB_UART - 1) * 2), 2)
-                        + str_read.Substring((10 + (TorsaRix.AddrLength_USB_UART - 1) * 2), 2)
-                        + str_read.Substring((8 + (TorsaRix.AddrLength_USB_UART - 1) * 2), 2)
-                        + str_read.Substring((6 + (TorsaRix.AddrLength_USB_UART - 1) * 2), 2);
-                    if (Convert.ToUInt32(temp, 16) != value2)
-                    {
-                        throw new Exception("读取值：0x" + temp);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    ShowMessage(msg + "  " + ex.Message, MessageType.Error, true);
+                    ShowMessage("校验NVR数据失败，地址：0x" + pair.Key.ToString("X8") + "  写入值：0x" + pair.Value.ToString("X8") + "  读取值：0x" + value.ToString("X8"), MessageType.Error, true);
                     ok = false;
                 }
             }
