@@ -34,10 +34,6 @@ namespace HID_SIMPLE.HID
         public void StopAutoConnect()
         {
             chip = null;
-            if (StatusConnected != null)
-            {
-                StatusConnected(this, false);
-            }
         }
 
         public bool Send(byte[] data)
