@@ -19,6 +19,8 @@ namespace Tests
             Port = port;
             socat = Process.Start(new ProcessStartInfo("sh", Root + "/stubs/serial-line.sh " + port + " " + standInArgs) { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(port); i++) Thread.Sleep(50);
+            // The stand-in's own start under mono follows the link.
+            Thread.Sleep(500);
         }
 
         public void Dispose()

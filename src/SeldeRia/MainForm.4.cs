@@ -201,10 +201,16 @@ namespace SeldeRia
 
         /// <summary>
         /// Appends a line to the log box in the colour of its type; with save it also goes, UTF-8,
-        /// to this start's log file next to the exe.
+        /// to this start's log file next to the exe. A worker thread's line (download, erase) is
+        /// posted to the window's thread: appending there can block on the X server under Mono.
         /// </summary>
         private void ShowMessage(string msg, MessageType type = MessageType.Text, bool save = false)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => ShowMessage(msg, type, save)));
+                return;
+            }
             messagecnt++;
             richTextBox1.SelectionStart = richTextBox1.TextLength;
             richTextBox1.SelectionColor = type == MessageType.Error ? Color.Red : type == MessageType.Pass ? Color.Green : Color.Black;
