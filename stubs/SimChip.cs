@@ -1,5 +1,5 @@
 // Stand-in for the chip bootloader: a simulated chip speaking the AA cmd len data [BCC] 55 protocol
-// (GAPS.md sections 3 and 6), in packet mode for the USB stand-ins and in stream mode for the serial line.
+// of the download tool, in packet mode for the USB stand-ins and in stream mode for the serial line.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
