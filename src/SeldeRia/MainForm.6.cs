@@ -193,7 +193,6 @@ namespace SeldeRia
         {
             for (int r = 0; r < dataGridView1.Rows.Count; r++)
             {
-                if (dataGridView1.Rows[r].IsNewRow) continue;
                 for (int c = 1; c <= 16; c++)
                 {
                     long index = (long)r * 16 + c - 1;
@@ -265,7 +264,6 @@ namespace SeldeRia
         /// </summary>
         private void download_flash_usb()
         {
-            download_flash_usb_ok = false;
             download_flash_usb_ok = Download_Frames(TorsaRix.USB_DataLength);
             isTheardSend = false;
         }
