@@ -244,7 +244,7 @@ namespace Tests
         [Fact]
         public void WrpAreasEnableAndDisable()
         {
-            using (new SerialLine(Tool.Port, Chip))
+            using (SerialLine line = new SerialLine(Tool.Port, Chip))
             {
                 MainForm form = Tool.Connect(0);
                 CheckBox a = form.Get<CheckBox>("checkBox5"), b = form.Get<CheckBox>("checkBox4");
@@ -280,6 +280,20 @@ namespace Tests
                 Assert.Contains("操作成功！", form.Press("button18"));
                 Assert.Equal("FFFFFFFF", ReadWord(form, 0x80628));
                 Assert.Equal("FFFFFFFF", ReadWord(form, 0x80620));
+                // Both areas disabled at once clear the enable word too.
+                a.Checked = true;
+                form.Get<TextBox>("textBox5").Text = "2000";
+                Tool.Answer("Yes");
+                Assert.Contains("WRP_AB操作成功！", form.Press("button16"));
+                Tool.Answer("Yes");
+                form.Press("button18");
+                Assert.Equal(new[] { "FFFFFFFF", "FFFFFFFF", "FFFFFFFF" }, new[] { ReadWord(form, 0x80620), ReadWord(form, 0x80624), ReadWord(form, 0x80628) });
+                // A write that fails is not reported as done.
+                line.Dispose();
+                Tool.Answer("Yes");
+                string log = form.Press("button16");
+                Assert.Contains("失败", log);
+                Assert.DoesNotContain("操作成功", log);
                 form.Dispose();
             }
         }

@@ -129,6 +129,12 @@ namespace Tests
             Assert.Equal(edited, Table(form));
             Open(form, Path.Combine(Dir, "b.bin"));
             Assert.Equal(edited.Replace("00010010", "00000000").Replace("00010020", "00000010"), Table(form));
+
+            // A cancelled save writes nothing, not even to the file chosen last time.
+            System.IO.File.Delete(Path.Combine(Dir, "b.bin"));
+            Tool.Answer("Cancel");
+            form.Press("button4");
+            Assert.False(System.IO.File.Exists(Path.Combine(Dir, "b.bin")));
             form.Dispose();
         }
 

@@ -140,6 +140,12 @@ namespace Tests
                 Choose(form.Get<OpenFileDialog>("openFileDialog1"), path);
                 Assert.Contains("当前NVR表格与芯片型号不匹配，请确保芯片型号一致！", form.Press("button43"));
                 Assert.Equal("00000000", Cell(form, "00080300"));
+
+                // A cancelled save writes nothing, not even to the file chosen last time.
+                File.Delete(path);
+                Tool.Answer("Cancel");
+                form.Press("button44");
+                Assert.False(File.Exists(path));
             }
             finally
             {
@@ -226,6 +232,13 @@ namespace Tests
                 form.Press("button33");
                 Assert.Equal("7FFCFBFD", Cell(form, "00080300"));
                 Assert.Equal("73568CA9", Cell(form, "000802BC"));
+
+                // The package's IP enable word 2 is all ones, as on its sibling parts.
+                combo.SelectedItem = "ACM32F303RCT7";
+                Box();
+                form.Press("button38");
+                form.Press("button33");
+                Assert.Equal("FFFFFFFF", Cell(form, "00080304"));
             });
         }
 

@@ -31,7 +31,8 @@ namespace SeldeRia
             SizeF sizeText = e.Graphics.MeasureString(this.Text, this.Font);      //获取文本的高度
             // Base OnPaint is not called, so the whole surface is cleared and redrawn here.
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 10f, 1f);
+            using (SolidBrush TextBrush = new SolidBrush(this.ForeColor))
+                e.Graphics.DrawString(this.Text, this.Font, TextBrush, 10f, 1f);
 
             Pen BorderColor = new Pen(_BorderColor); //注改用自定义字段			画笔
 
@@ -44,6 +45,7 @@ namespace SeldeRia
             e.Graphics.DrawLine(BorderColor, 1, sizeText.Height / 2, 1, (float)(this.Height - 2));                                     //画垂直线
             e.Graphics.DrawLine(BorderColor, 1, this.Height - 2, this.Width - 2, this.Height - 2);                                     //画底部横线
             e.Graphics.DrawLine(BorderColor, this.Width - 2, sizeText.Height / 2, this.Width - 2, this.Height - 2);                    //画垂直线
+            BorderColor.Dispose();
         }
         #endregion
 

@@ -159,7 +159,10 @@ namespace SeldeRia
             try
             {
                 saveFileDialog1.Filter = "hex files (*.hex)|*.hex|bin files(*.bin)|*.bin|All files (*.*)|*.*";
-                saveFileDialog1.ShowDialog();
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 path = saveFileDialog1.FileName;
                 // Filter index 2 is the bin entry. Indexes 1 and 3 both save as HEX.
                 if (saveFileDialog1.FilterIndex == 2)
@@ -603,8 +606,9 @@ namespace SeldeRia
                         ShowMessage("复位失败", MessageType.Error);
                 }
             }
-            catch
+            catch (Exception E)
             {
+                ShowMessage(E.Message, MessageType.Error);
             }
         }
 
@@ -645,8 +649,9 @@ namespace SeldeRia
                 if (!ClickButton_Check("确认写入安全序列？")) return;
                 WriteSecurity();
             }
-            catch
+            catch (Exception E)
             {
+                ShowMessage(E.Message, MessageType.Error);
             }
         }
 
@@ -990,19 +995,20 @@ namespace SeldeRia
                 uint Data_B = 0;
                 ShowMessage("正在配置...");
                 // Clearing one area sets its word to all ones. The enable word is also set to all
-                // ones only when the other area, read back from the chip, is already all ones. The
-                // enable word stays as it is while the other area is still in use.
+                // ones only when the other area is cleared in the same step or, read back from the
+                // chip, is already all ones. The enable word stays as it is while the other area
+                // is still in use.
                 if (checkBox5.Checked == true)
                 {
                     Add_DicNVR_Write(Addr_and_Data, Addr_A, 0xFFFFFFFF);
-                    Data_B = Read_NVR_Word(Addr_B);
+                    Data_B = checkBox4.Checked ? 0xFFFFFFFF : Read_NVR_Word(Addr_B);
                     if (Data_B == 0XFFFFFFFF)
                         Add_DicNVR_Write(Addr_and_Data, Addr_EN, 0xFFFFFFFF);
                 }
                 if (checkBox4.Checked == true)
                 {
                     Add_DicNVR_Write(Addr_and_Data, Addr_B, 0xFFFFFFFF);
-                    Data_A = Read_NVR_Word(Addr_A);
+                    Data_A = checkBox5.Checked ? 0xFFFFFFFF : Read_NVR_Word(Addr_A);
                     if (Data_A == 0XFFFFFFFF)
                         Add_DicNVR_Write(Addr_and_Data, Addr_EN, 0xFFFFFFFF);
                 }
@@ -1153,8 +1159,9 @@ namespace SeldeRia
                 }
                 ShowMessage(Cmd_Name + " " + name);
             }
-            catch
+            catch (Exception E)
             {
+                ShowMessage(E.Message, MessageType.Error);
             }
         }
         /// <summary>  

@@ -20,7 +20,10 @@ namespace SeldeRia
             try
             {
                 openFileDialog1.Filter = "nvr files (*.nvr)|*.nvr|" + "All files (*.*)|*.*";
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 filename = openFileDialog1.FileName;
 
                 linesSettingText = System.IO.File.ReadAllLines(filename);
@@ -148,7 +151,10 @@ namespace SeldeRia
             try
             {
                 saveFileDialog1.Filter = "nvr files (*.nvr)|*.nvr|" + "All files (*.*)|*.*";
-                saveFileDialog1.ShowDialog();
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 filename = saveFileDialog1.FileName;
 
                 Int32 i = 0;
@@ -1025,6 +1031,10 @@ namespace SeldeRia
                     if (!(SendCmd(status_sendCmd, ref str_read, ref err_msg, Timeout_Level2, true)))
                     {
                         throw new Exception(msg + "失败!" + err_msg);
+                    }
+                    if (str_read.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+                    {
+                        throw new Exception(msg + "失败!返回值错误！");
                     }
 
                     // Lets the form repaint and handle input between pages, so other handlers can

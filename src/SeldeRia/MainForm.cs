@@ -456,6 +456,10 @@ namespace SeldeRia
                     {
                         throw (new Exception("一键下载->" + erace_type + "失败!" + err));
                     }
+                    if (sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+                    {
+                        throw (new Exception("一键下载->" + erace_type + "失败!返回值错误！"));
+                    }
                     ShowMessage("擦除完成！开始下载...", MessageType.Text, true);
                     return true;
                 }
@@ -474,6 +478,10 @@ namespace SeldeRia
                         if (!SendCmd(sendhex, ref sendresult, ref err, Timeout_Level2, true))
                         {
                             throw (new Exception(erace_type + "失败!" + err));
+                        }
+                        if (sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+                        {
+                            throw (new Exception(erace_type + "失败!返回值错误！"));
                         }
                         // Keeps the form responsive between page erases, since this runs on the UI
                         // thread.
@@ -668,6 +676,10 @@ namespace SeldeRia
                 {
                     throw (new Exception("擦除失败!"));
                 }
+                if (sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+                {
+                    throw (new Exception("擦除失败!"));
+                }
 
                 // The page is sent in 240-byte chunks. Example with a 512-byte page: two chunks of
                 // 240, then a 32-byte tail. The hex string has 2 characters per byte, so offsets
@@ -717,7 +729,7 @@ namespace SeldeRia
             }
             catch (Exception ex)
             {
-                ShowMessage("失败 " + ex.Message, MessageType.Error, true);
+                throw new Exception("失败 " + ex.Message);
             }
         }
         /// <summary>
@@ -766,6 +778,10 @@ namespace SeldeRia
                 {
                     throw (new Exception("擦除失败!"));
                 }
+                if (sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 2) != "00")
+                {
+                    throw (new Exception("擦除失败!"));
+                }
 
                 for (i = 0; i < TorsaRix.Flash_Page / SendPageSize; i++)
                 {
@@ -810,7 +826,7 @@ namespace SeldeRia
             }
             catch (Exception ex)
             {
-                ShowMessage("失败 " + ex.Message, MessageType.Error, true);
+                throw new Exception("失败 " + ex.Message);
             }
         }
         /// <summary>

@@ -16,15 +16,15 @@ namespace HID_SIMPLE.HID
     }
 
     /// <summary>
-    /// cbSize must be set before SetupDiEnumDeviceInterfaces. With reserved as Int32 the layout is
-    /// 4 + 16 + 4 + 4 = 28 bytes.
+    /// cbSize must be set before SetupDiEnumDeviceInterfaces. reserved is pointer-sized, so the
+    /// layout is 4 + 16 + 4 + 4 = 28 bytes in a 32-bit process and 32 bytes in a 64-bit one.
     /// </summary>
     public struct SP_DEVICE_INTERFACE_DATA
     {
         public Int32 cbSize;
         public Guid interfaceClassGuid;
         public Int32 flags;
-        public Int32 reserved;
+        public IntPtr reserved;
     }
 
     /// <summary>
@@ -76,7 +76,8 @@ namespace HID_SIMPLE.HID
     }
     /// <summary>
     /// devicePath holds only the first character of a variable-length path. With Pack = 2,
-    /// Marshal.SizeOf gives 4 + 2 = 6, the fixed header size that cbSize must carry.
+    /// Marshal.SizeOf gives 4 + 2 = 6, the fixed header size that cbSize must carry in a 32-bit
+    /// process; a 64-bit process must pass 8.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 2)]
     internal struct SP_DEVICE_INTERFACE_DETAIL_DATA
