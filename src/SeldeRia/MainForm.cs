@@ -147,9 +147,9 @@ namespace SeldeRia
                 int i;
                 // Full 256-byte frames only. Example: Download_Length 0x1234 gives 18 frames
                 // (0x1200 bytes), and the 0x34-byte rest is sent by the tail branch below.
-                for (i = 0; i < Download_Length / 256; i++)
+                for (i = 0; i < Download_Length / frameLength; i++)
                 {
-                    string startAddr_AES = "";
+                    string frameData_AES = "";
 
                     // The frame is encrypted as 16 separate 16-byte AES blocks with SessionKey,
                     // and each ciphertext is appended as hex in order.
@@ -157,12 +157,12 @@ namespace SeldeRia
                     {
                         for (int t = 0; t < 16; t++)
                         {
-                            plainText[t] = DataBuff[i * 256 + j * 16 + t];
+                            plainText[t] = DataBuff[i * frameLength + j * 16 + t];
                         }
                         aes128.AES128(0, 1, SessionKey, ref plainText, ref cipherText, out err);
-                        startAddr_AES += byteToHexStr(16, cipherText);
+                        frameData_AES += byteToHexStr(16, cipherText);
                     }
-                    addr_temp = Download_StartAddr_App + 256 * (uint)i;
+                    addr_temp = Download_StartAddr_App + (uint)(frameLength * i);
 
                     // The length field counts the 4 address bytes plus 256 data bytes: 260 =
                     // 0x0104, formatted "0104" and swapped to "0401", low byte first.
@@ -171,7 +171,7 @@ namespace SeldeRia
                     // The frame is built as hex text: "AA", command byte, two-byte length,
                     // address, payload, then "55". CalBcc is applied to the finished text before
                     // every send.
-                    sendhex = "AAB7" + eeee_Addr_NEW + SwapEndian(addr_temp).ToString("X8") + startAddr_AES + "55";
+                    sendhex = "AAB7" + eeee_Addr_NEW + SwapEndian(addr_temp).ToString("X8") + frameData_AES + "55";
                     CalBcc(ref sendhex, false);
                     sendresult = "";
                     if (!SendCmd(sendhex, ref sendresult, ref err, Timeout_Level2, true))
@@ -184,7 +184,7 @@ namespace SeldeRia
                     {
                         throw (new Exception("下载返回值不正确，下载中断"));
                     }
-                    progressBar1.Value = progressBar1.Value + 256;
+                    progressBar1.Value = progressBar1.Value + frameLength;
 
                 }
                 // The tail is sent as a full 256-byte frame: bytes past Download_Length are set to
@@ -192,7 +192,7 @@ namespace SeldeRia
                 // Download_Length rounded up to 256.
                 if (Download_Length > i * frameLength)
                 {
-                    string startAddr_AES = "";
+                    string frameData_AES = "";
                     int temp = (int)(Download_Length - i * frameLength);
                     for(int t = 0; t < frameLength - temp; t++)
                     {
@@ -217,15 +217,15 @@ namespace SeldeRia
                     {
                         for (int t = 0; t < 16; t++)
                         {
-                            plainText[t] = DataBuff[i * 256 + j * 16 + t];
+                            plainText[t] = DataBuff[i * frameLength + j * 16 + t];
                         }
                         aes128.AES128(0, 1, SessionKey, ref plainText, ref cipherText, out err);
-                        startAddr_AES += byteToHexStr(16, cipherText);
+                        frameData_AES += byteToHexStr(16, cipherText);
                     }
-                    addr_temp = Download_StartAddr_App + 256 * (uint)i;
+                    addr_temp = Download_StartAddr_App + (uint)(frameLength * i);
                     eeeeaddr = (frameLength + 4).ToString("X4");
                     String eeee_Addr_NEW = eeeeaddr.Substring(2, 2) + eeeeaddr.Substring(0, 2);
-                    sendhex = "AAB7" + eeee_Addr_NEW + SwapEndian(addr_temp).ToString("X8") + startAddr_AES + "55";
+                    sendhex = "AAB7" + eeee_Addr_NEW + SwapEndian(addr_temp).ToString("X8") + frameData_AES + "55";
                     CalBcc(ref sendhex, false);
                     sendresult = "";
                     if (!SendCmd(sendhex, ref sendresult, ref err, Timeout_Level2, true))
@@ -259,14 +259,14 @@ namespace SeldeRia
                 {
                     throw (new Exception(err));
                 }
-                string notused = sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART-1) * 2, 4);
+                string crc_chip = sendresult.Substring(6 + (TorsaRix.AddrLength_USB_UART-1) * 2, 4);
                 // Both strings are compared in wire order. Only for the error text are both
                 // swapped so the two values read the same way round.
-                if (notused != crccheck_temp)
+                if (crc_chip != crccheck_temp)
                 {
-                    notused = notused.Substring(2, 2) + notused.Substring(0, 2);
+                    crc_chip = crc_chip.Substring(2, 2) + crc_chip.Substring(0, 2);
                     crccheck_temp = crccheck_temp.Substring(2, 2) + crccheck_temp.Substring(0, 2);
-                    throw (new Exception("CRC校验值不通过，下载失败!计算值：0x" + crccheck_temp + "  返回值：0x" + notused));
+                    throw (new Exception("CRC校验值不通过，下载失败!计算值：0x" + crccheck_temp + "  返回值：0x" + crc_chip));
 
                 }
 
@@ -904,7 +904,7 @@ namespace SeldeRia
 
                     for (UInt32 i = 0; i < TorsaRix.Flash_Page; i += 4)
                     {
-                        UInt32 Addr = (UInt32)(Addr_PageStart + i);
+                        UInt32 Addr = Addr_PageStart + i;
                         UInt32 val = ((UInt32)flashbyte[i + 3] << 24) + ((UInt32)flashbyte[i + 2] << 16) + ((UInt32)flashbyte[i + 1] << 8) + flashbyte[i];
                         if (Addr == Addr_Flash_ADD_PCROP_A_LENGTH)
                             RDVALUE_Flash_ADD_PCROP_A_LENGTH = val;
@@ -940,7 +940,7 @@ namespace SeldeRia
                   
                     for (UInt32 i = 0; i < TorsaRix.Flash_Page; i += 4)
                     {
-                        UInt32 Addr = (UInt32)(Addr_PageStart + i);
+                        UInt32 Addr = Addr_PageStart + i;
                         UInt32 val = ((UInt32)flashbyte[i + 3] << 24) + ((UInt32)flashbyte[i + 2] << 16) + ((UInt32)flashbyte[i + 1] << 8) + flashbyte[i];
                         if (Addr == Addr_Flash_OTP_Cfg0)
                             RDVALUE_Flash_OTP_Cfg0 = val;
