@@ -155,7 +155,6 @@ namespace SeldeRia
         private void button4_Click(object sender, EventArgs e)
         {        
             string path;
-            byte[] temp = new byte[16];
             try
             {
                 saveFileDialog1.Filter = "hex files (*.hex)|*.hex|bin files(*.bin)|*.bin|All files (*.*)|*.*";
@@ -485,7 +484,6 @@ namespace SeldeRia
                 // the error path.
                 LockView(false);
                 string Cmd_Code = "AAD3000055";
-                string Cmd_Name = "片擦";
                 string name = "";
                 String stringReceive = "";
                 uint Addr_Start;
@@ -563,10 +561,8 @@ namespace SeldeRia
             try
             {
                 String Cmd_Code = "AAD8000055";
-                String Cmd_Name = "CheckCRC";
                 String ReceiveName = "";
                 String name = "";
-                String stringReceive = "";
                 CalBcc(ref Cmd_Code, false);
                 if (SendCmd(Cmd_Code, ref ReceiveName, ref name, Timeout_Level2))
                 {
@@ -594,7 +590,6 @@ namespace SeldeRia
             try
             {
                 String Cmd_Code = "AACB000055";
-                String Cmd_Name = "复位";
                 String name = "";
                 String stringReceive = "";
                 CalBcc(ref Cmd_Code, false);
@@ -620,7 +615,6 @@ namespace SeldeRia
             try
             {
                 String Cmd_Code = "AAE3000055";
-                String Cmd_Name = "RunApp";
                 String name = "";
                 String stringReceive = "";
                 String ReceiveData = "";
@@ -720,7 +714,6 @@ namespace SeldeRia
             try
             {
                 String Cmd_Code = "AAA1000055";
-                String Cmd_name = "Version:";
                 String ReceiveData = "";
                 String name = "";
                 CalBcc(ref Cmd_Code, false);
@@ -738,7 +731,6 @@ namespace SeldeRia
                 string chipversion = ReceiveData.Substring(6 + (TorsaRix.AddrLength_USB_UART - 1) * 2, 8);
 
                 Cmd_Code = "AAA0000055";
-                Cmd_name = "SN:";
                 ReceiveData = "";
                 name = "";
                 CalBcc(ref Cmd_Code, false);
@@ -855,8 +847,8 @@ namespace SeldeRia
                 uint Length;
                 Check_Textbox_IsEmpty(textBox2);
                 Check_Textbox_IsEmpty(textBox3);
-                Addr = Convert.ToUInt32(textBox2.Text, (int)16);
-                Length = Convert.ToUInt32(textBox3.Text, (int)16);
+                Addr = Convert.ToUInt32(textBox2.Text, 16);
+                Length = Convert.ToUInt32(textBox3.Text, 16);
                 // Size 1 means no alignment is applied. The length is given in hex bytes and must
                 // also be a multiple of 4.
                 Check_AddrLength(ref Addr, Length, 1);
@@ -870,8 +862,7 @@ namespace SeldeRia
                 // EndInvoke right after BeginInvoke waits for read_flash, so the tab switch
                 // happens only after the read finishes.
                 IAsyncResult ir = wc.BeginInvoke(Addr, Length, true, null, null);
-                string result;
-                result = wc.EndInvoke(ir);
+                wc.EndInvoke(ir);
                 tabControl2.SelectedIndex = 1;
             }
             catch (Exception Ex)
@@ -1192,7 +1183,7 @@ namespace SeldeRia
                     Check_AddrLength(ref addr_a, len_a, 2048);
                     textBox4.Text = addr_a.ToString("X8");
 
-                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_A, 2048, addr_a, (uint)len_a, 0, 0);
+                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_A, 2048, addr_a, len_a, 0, 0);
                 }
                 if ((checkBox4.Checked == true) && (checkBox5.Checked == false))
                 {
@@ -1203,7 +1194,7 @@ namespace SeldeRia
                     Check_AddrLength(ref addr_b, len_b, 2048);
                     textBox5.Text = addr_b.ToString("X8");
 
-                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_B, 2048, addr_b, (uint)len_b, 0, 0);
+                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_B, 2048, addr_b, len_b, 0, 0);
                 }
                 if ((checkBox4.Checked == true) && (checkBox5.Checked == true))
                 {
@@ -1223,7 +1214,7 @@ namespace SeldeRia
                     textBox4.Text = addr_a.ToString("X8");
                     textBox5.Text = addr_b.ToString("X8");
 
-                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_AB, 2048, addr_a, (uint)len_a, addr_b, (uint)len_b);
+                    Write_PCORP_WRP_Word(NVR_Write_Name.WRP_AB, 2048, addr_a, len_a, addr_b, len_b);
 
                 }
             }

@@ -14,8 +14,6 @@ namespace SeldeRia
         private void button43_Click(object sender, EventArgs e)
         {
             string filename = "";
-            int[] index = new int[3] { 0, 0, 0 };
-            string[] res = new string[4];
             string[] linesSettingText = new string[1024];
             try
             {
@@ -37,7 +35,6 @@ namespace SeldeRia
                     return;
                 }
                 i++;
-                string[] tmp_str = new string[1024];
                 for (int i2 = 0; i2 < dataGridView2.Rows.Count; i2++)
                 {
                     // Addresses from 0x800FC to 0x801FC inclusive are left out here exactly as the
