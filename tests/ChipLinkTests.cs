@@ -8,8 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 4: the chip link (SendCmd, CalBcc, the UART, HID and USB-adapter links) and the
-    /// chip commands, on the stand-ins.
+    /// The chip link (SendCmd, CalBcc, the UART, HID and USB-adapter links) and the chip
+    /// commands, on the stand-ins.
     /// </summary>
     public class ChipLinkTests
     {

@@ -10,8 +10,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 5: firmware files, the data table, reading, erasing, downloading, CRCs and the
-    /// protection config, driven through MainForm on the chip stand-ins.
+    /// Firmware files, the data table, reading, erasing, downloading, CRCs and the protection
+    /// config, driven through MainForm on the chip stand-ins.
     /// </summary>
     public class FirmwareTests
     {

@@ -10,8 +10,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 3: the main window opens in every edition, applies model, link and frame length,
-    /// keeps its log, scales when resized and wires every NewButton.
+    /// The main window opens in every edition, applies model, link and frame length, keeps its
+    /// log, scales when resized and wires every NewButton.
     /// </summary>
     public class WindowTests
     {
