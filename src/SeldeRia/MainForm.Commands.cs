@@ -887,16 +887,16 @@ namespace SeldeRia
                 if (TorsaRix.CommunicationWay == "Private-USB" || TorsaRix.CommunicationWay == "UART")
                 {
                     isTheardSend = true;
-                    thread2 = new Thread(new ThreadStart(download_flash));
-                    thread2.IsBackground = true;
-                    thread2.Start();
+                    download_thread = new Thread(new ThreadStart(download_flash));
+                    download_thread.IsBackground = true;
+                    download_thread.Start();
                 }
                 else if(TorsaRix.CommunicationWay == "Hid-USB")
                 {
                     isTheardSend = true;
-                    thread2 = new Thread(new ThreadStart(download_flash_usb));                  
-                    thread2.IsBackground = true;
-                    thread2.Start();
+                    download_thread = new Thread(new ThreadStart(download_flash_usb));                  
+                    download_thread.IsBackground = true;
+                    download_thread.Start();
                 }
             }
             catch (Exception Ex)

@@ -22,7 +22,7 @@ namespace SeldeRia
         public static MainForm Form1;
         public static Chip TorsaRix;
         float X, Y;
-        Thread thread2;
+        Thread download_thread;
         
 
         /// <summary>

@@ -524,7 +524,7 @@ namespace SeldeRia
                 BeginDownload();
                 // Blocks until the download thread ends, so protection is only written after the
                 // firmware is in flash.
-                thread2.Join();
+                download_thread.Join();
 
                 if (checkBoxRdp1Enable.Checked)
                 {
