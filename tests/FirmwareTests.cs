@@ -194,6 +194,9 @@ namespace Tests
                 byte[] image = Image(3000);
                 Open(form, File("erase.bin", image));
                 Assert.Contains("下载成功", Run(form, "button9", "下载成功"));
+                // The erase thread uses the window only through its thread: with this check on,
+                // Mono throws on any control handle it touches.
+                Control.CheckForIllegalCrossThreadCalls = true;
 
                 // Two 512-byte pages from 0x210, aligned down to 0x200.
                 Set(form, "textBox14", "210");
@@ -228,6 +231,8 @@ namespace Tests
             {
                 MainForm form = Tool.Connect(model, 0, link);
                 Assert.Contains("下载数据为空", form.Press("button9"));
+                // As for the erase: the download thread may not touch the window either.
+                Control.CheckForIllegalCrossThreadCalls = true;
 
                 // 1000 bytes: whole frames and a tail shorter than one frame.
                 byte[] image = Image(1000);

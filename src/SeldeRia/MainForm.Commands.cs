@@ -486,23 +486,34 @@ namespace SeldeRia
                 string Cmd_Code = "AAD3000055";
                 string name = "";
                 String stringReceive = "";
-                uint Addr_Start;
-                uint Addr_Length;
-                Check_Textbox_IsEmpty(textBox14);
-                Check_Textbox_IsEmpty(textBox15);
-                Addr_Start = Convert.ToUInt32(textBox14.Text, 16);
-                Addr_Length = Convert.ToUInt32(textBox15.Text);
+                uint Addr_Start = 0;
+                uint Addr_Length = 0;
+                bool whole_chip = false;
+                // This thread uses the window only through the window's thread: Invoke to read the
+                // boxes (the window's thread never waits for the erase), BeginInvoke to write.
+                Invoke(new Action(() =>
+                {
+                    Check_Textbox_IsEmpty(textBox14);
+                    Check_Textbox_IsEmpty(textBox15);
+                    Addr_Start = Convert.ToUInt32(textBox14.Text, 16);
+                    Addr_Length = Convert.ToUInt32(textBox15.Text);
+                    whole_chip = radioButton1.Checked;
+                }));
                 ShowMessage("正在擦除,请稍等...");
 
-                if (!radioButton1.Checked)
+                if (!whole_chip)
                 {
                     Check_AddrLength(ref Addr_Start, Addr_Length, TorsaRix.Flash_Page);
-                    // Writes the aligned start address back so the box shows the page actually
-                    // erased first.
-                    textBox14.Text = Addr_Start.ToString("X8");
-                    // One progress step per page: Addr_Length counts pages, not bytes.
-                    progressBar1.Maximum = (int)Addr_Length;
-                    progressBar1.Value = 0;
+                    uint first_page = Addr_Start;
+                    BeginInvoke(new Action(() =>
+                    {
+                        // Writes the aligned start address back so the box shows the page actually
+                        // erased first.
+                        textBox14.Text = first_page.ToString("X8");
+                        // One progress step per page: Addr_Length counts pages, not bytes.
+                        progressBar1.Maximum = (int)Addr_Length;
+                        progressBar1.Value = 0;
+                    }));
                     for (int i = 0; i < Addr_Length; i++)
                     {
                         // The address goes into the frame before CalBcc runs, so the check value
@@ -523,8 +534,8 @@ namespace SeldeRia
                         {
                             throw new Exception("页擦失败!返回值错误！");
                         }
-                        progressBar1.Value = i + 1;
-                        System.Windows.Forms.Application.DoEvents();
+                        int pages_done = i + 1;
+                        BeginInvoke(new Action(() => progressBar1.Value = pages_done));
                     }
                 }
                 else
@@ -549,7 +560,8 @@ namespace SeldeRia
             catch (Exception E)
             {
                 LockView(true);
-                ShowMessage(E.Message, MessageType.Error);
+                // Mono's Invoke hands a check's exception back wrapped in another.
+                ShowMessage((E.InnerException ?? E).Message, MessageType.Error);
             }
         }
 
@@ -859,10 +871,12 @@ namespace SeldeRia
                 }
 
                 ReadflashCall wc = read_flash;
-                // EndInvoke right after BeginInvoke waits for read_flash, so the tab switch
-                // happens only after the read finishes.
+                // EndInvoke right after BeginInvoke waits for read_flash, so the data table is
+                // filled here, on the window's thread, and the tab switch happens only after the
+                // read finishes.
                 IAsyncResult ir = wc.BeginInvoke(Addr, Length, true, null, null);
                 wc.EndInvoke(ir);
+                DataGridView_Fill();
                 tabControl2.SelectedIndex = 1;
             }
             catch (Exception Ex)
@@ -884,6 +898,9 @@ namespace SeldeRia
                 // An image must be loaded first. A CommunicationWay other than the three names
                 // tested starts no thread.
                 if (Download_Length == 0) throw new Exception("下载数据为空，请确保已加载下载文件！");
+                // The data table is copied back here, on the window's thread, before the
+                // download thread starts.
+                UpdateDatabuff();
                 if (TorsaRix.CommunicationWay == "Private-USB" || TorsaRix.CommunicationWay == "UART")
                 {
                     isTheardSend = true;

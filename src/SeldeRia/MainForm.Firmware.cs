@@ -206,7 +206,8 @@ namespace SeldeRia
         /// Reads len bytes from addr with D0 frames (AF for ACX200T), in chunks of UART_DataLength
         /// bytes (USB_DataLength on Hid-USB), and returns them as one hex string. Throws when a frame
         /// fails. With call the bytes also become the loaded image: DataBuff from index 0,
-        /// Download_StartAddr = addr, Download_Length = len, and the data table.
+        /// Download_StartAddr = addr, Download_Length = len; the caller fills the data table on the
+        /// window's thread.
         /// </summary>
         private string read_flash(uint addr, uint len, bool call = false)
         {
@@ -244,7 +245,6 @@ namespace SeldeRia
                 Array.Copy(data, DataBuff, data.Length);
                 Download_StartAddr = addr;
                 Download_Length = len;
-                DataGridView_Fill();
             }
             return result.ToString();
         }
@@ -272,6 +272,8 @@ namespace SeldeRia
         /// Sends DataBuff[0..Download_Length) to Download_StartAddr as D7 frames of frameLength
         /// bytes (the last one shorter), then checks the chip's A6 CRC and records the image with
         /// D9, exactly as Safe_Download does. Errors only reach ShowMessage; returns true on success.
+        /// It runs on the download thread, which the window's thread may wait for, so the
+        /// progress bar is set through BeginInvoke and the data table is read before it starts.
         /// </summary>
         private bool Download_Frames(int frameLength)
         {
@@ -283,10 +285,12 @@ namespace SeldeRia
 
             try
             {
-                UpdateDatabuff();
                 uint Download_StartAddr_App = Download_StartAddr;
-                progressBar1.Maximum = (int)Download_Length;
-                progressBar1.Value = 0;
+                BeginInvoke(new Action(() =>
+                {
+                    progressBar1.Maximum = (int)Download_Length;
+                    progressBar1.Value = 0;
+                }));
 
                 byte[] frame = new byte[frameLength];
                 long index = 0;
@@ -309,9 +313,10 @@ namespace SeldeRia
                         throw (new Exception("下载返回值不正确，下载中断"));
                     }
                     index += n;
-                    progressBar1.Value = (int)index;
+                    int sent = (int)index;
+                    BeginInvoke(new Action(() => progressBar1.Value = sent));
                 }
-                progressBar1.Value = progressBar1.Maximum;
+                BeginInvoke(new Action(() => progressBar1.Value = progressBar1.Maximum));
 
                 // CRC over the Download_Length bytes, seeded with 0xFFFF, inverted, 16 bits; sent
                 // and compared in wire order (low byte first).

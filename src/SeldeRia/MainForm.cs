@@ -1089,10 +1089,15 @@ namespace SeldeRia
         }
         /// <summary>
         /// true enables the action buttons and restores their colour; false disables and greys
-        /// them.
+        /// them. A worker thread's call (the erase) is posted to the window's thread.
         /// </summary>
         private void LockView(bool LOCK)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => LockView(LOCK)));
+                return;
+            }
             newButton6.Enabled = LOCK;
             newButton5.Enabled = LOCK;
             button24.Enabled = LOCK;
